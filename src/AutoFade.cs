@@ -1,8 +1,6 @@
 using UnityEngine;
 
-/// <summary>
-/// Covers the screen in a colour, loads a level behind it, then uncovers the screen and removes itself.
-/// </summary>
+// Fades the screen to a colour, loads a level, fades back and removes itself.
 public class AutoFade : MonoBehaviour {
 	private string levelName;
 	private float fadeOutTime;
@@ -22,17 +20,12 @@ public class AutoFade : MonoBehaviour {
 	}
 
 	void Update () {
-		if (!loaded) {
-			color.a += Time.deltaTime / fadeOutTime;
-			if (color.a >= 1) {
-				color.a = 1;
-				loaded = true;
-				Application.LoadLevel(levelName);
-			}
-		} else {
-			color.a -= Time.deltaTime / fadeInTime;
-			if (color.a <= 0)
-				Destroy(gameObject);
+		color.a += loaded ? -Time.deltaTime / fadeInTime : Time.deltaTime / fadeOutTime;
+		if (!loaded && color.a >= 1) {
+			loaded = true;
+			Application.LoadLevel(levelName);
+		} else if (loaded && color.a <= 0) {
+			Destroy(gameObject);
 		}
 	}
 

@@ -4,9 +4,7 @@ public class CallEnemy : MonoBehaviour {
 	// The waves in the order they come.
 	public GameObject[] waves;
 
-	/// <summary>
-	/// Turns the wave that is on off and the next one on; none follows the last.
-	/// </summary>
+	// Turns the wave that is on off and the next one on.
 	public void SetNext () {
 		for (int i = 0; i < waves.Length; i++) {
 			if (waves[i].activeSelf) {

@@ -1,8 +1,6 @@
 using UnityEngine;
 
-/// <summary>
-/// Shakes the camera around where it stood while check_rung is set, then puts it back and clears it.
-/// </summary>
+// Shakes the camera around where it stood while check_rung is set, then puts it back and clears it.
 public class CameraControl : MonoBehaviour {
 	public bool check_rung;
 	private Vector3 home;

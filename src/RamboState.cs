@@ -1,8 +1,6 @@
 using UnityEngine;
 
-/// <summary>
-/// The game's state, shared by every scene.
-/// </summary>
+// The game's state, shared by every scene.
 public class RamboState {
 	public const int GAME_PLAY = 0;
 	public const int GAME_PAUSE = 1;

@@ -1,12 +1,12 @@
-// A plain stand-in for the Unity engine, which is not rebuilt here: only the members that the game's
-// scripts call, so that they build and run under the example. It renders nothing and plays no sound:
-// AudioSource writes what it would play to the console, and the example sets the input and the frame time.
+// A plain stand-in for the Unity engine, which is not rebuilt: only what the scripts call. It draws
+// nothing, and AudioSource writes what it would play.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
 
 namespace UnityEngine
 {
+#pragma warning disable 660, 661
 	public class Object
 	{
 		internal bool destroyed;
@@ -15,21 +15,17 @@ namespace UnityEngine
 		static bool Gone(Object o) { return ReferenceEquals(o, null) || o.destroyed; }
 		public static bool operator ==(Object a, Object b) { return Gone(a) && Gone(b) || ReferenceEquals(a, b); }
 		public static bool operator !=(Object a, Object b) { return !(a == b); }
-		public override bool Equals(object o) { return this == o as Object; }
-		public override int GetHashCode() { return base.GetHashCode(); }
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
-			GameObject source = (GameObject)original;
-			GameObject copy = new GameObject(source.name + "(Clone)");
+			GameObject copy = new GameObject(original.name + "(Clone)");
 			copy.components.Clear();
-			foreach (Component component in source.components)
+			foreach (Component component in ((GameObject)original).components)
 			{
 				Component clone = (Component)component.MemberwiseClone();
 				clone.gameObject = copy;
 				copy.components.Add(clone);
 			}
-			copy.SetActive(source.activeSelf);
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
 			return copy;
@@ -48,12 +44,11 @@ namespace UnityEngine
 		internal List<Component> components = new List<Component>();
 		internal bool kept;
 		public string tag;
-		public bool activeSelf { get; private set; }
+		public bool activeSelf = true;
 
 		public GameObject(string name)
 		{
 			this.name = name;
-			activeSelf = true;
 			AddComponent<Transform>();
 			scene.Add(this);
 		}
@@ -66,22 +61,12 @@ namespace UnityEngine
 			components.Add(component);
 			return component;
 		}
-		public T GetComponent<T>() where T : Component
-		{
-			foreach (Component component in components)
-				if (component is T)
-					return (T)component;
-			return null;
-		}
+		public T GetComponent<T>() where T : Component { return components.Find(c => c is T) as T; }
 		public static GameObject Find(string name) { return scene.Find(o => o.activeSelf && o.name == name); }
 		public void SendMessage(string methodName)
 		{
 			foreach (Component component in components.ToArray())
-			{
-				MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-				if (method != null)
-					method.Invoke(component, null);
-			}
+				component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(component, null);
 		}
 	}
 
@@ -105,8 +90,7 @@ namespace UnityEngine
 		public void LookAt(Vector3 point)
 		{
 			Vector3 d = point - position;
-			double toDegrees = 180 / Math.PI;
-			rotation.eulerAngles = new Vector3((float)(-Math.Atan2(d.y, Math.Sqrt(d.x * d.x + d.z * d.z)) * toDegrees), (float)(Math.Atan2(d.x, d.z) * toDegrees), 0);
+			rotation.eulerAngles = new Vector3((float)(-Math.Atan2(d.y, Math.Sqrt(d.x * d.x + d.z * d.z)) * 180 / Math.PI), (float)(Math.Atan2(d.x, d.z) * 180 / Math.PI), 0);
 		}
 	}
 
@@ -136,17 +120,12 @@ namespace UnityEngine
 	public class LensFlare : Behaviour { }
 	public class TextMesh : Component { public string text; }
 
-	/// <summary>A perspective camera with a 60 degree vertical field of view, looking along +z.</summary>
+	// Looks along +z; a pixel from the screen's centre is a unit at any depth.
 	public class Camera : Behaviour
 	{
 		public float farClipPlane = 1000;
 		public static Camera main { get { return GameObject.scene.Find(o => o.activeSelf && o.tag == "MainCamera").GetComponent<Camera>(); } }
-		public Vector3 ScreenToWorldPoint(Vector3 p)
-		{
-			float halfHeight = p.z * (float)Math.Tan(Math.PI / 6);
-			float halfWidth = halfHeight * Screen.width / Screen.height;
-			return transform.position + new Vector3((p.x / Screen.width * 2 - 1) * halfWidth, (p.y / Screen.height * 2 - 1) * halfHeight, p.z);
-		}
+		public Vector3 ScreenToWorldPoint(Vector3 p) { return transform.position + new Vector3(p.x - Screen.width / 2, p.y - Screen.height / 2, p.z); }
 	}
 	public static class RenderSettings { public static Material skybox; }
 	public static class Screen { public static int width = 1280, height = 720; }
@@ -160,7 +139,7 @@ namespace UnityEngine
 	}
 	public static class Time
 	{
-		public static float unscaledDeltaTime = 0.02f;
+		public static float unscaledDeltaTime;
 		public static float timeScale = 1;
 		public static float deltaTime { get { return unscaledDeltaTime * timeScale; } }
 	}
