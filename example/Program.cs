@@ -2,7 +2,6 @@ using System;
 using System.Reflection;
 using UnityEngine;
 
-// The engine's part: walks the player's path and prints each job's result.
 public static class Program
 {
 	public static void Main(string[] args)
@@ -53,18 +52,14 @@ public static class Program
 			Frame(control, 0.25f);
 		Console.WriteLine("VIP window closed after " + frames + " frames of 0.25 s");
 
-		Input.keysHeld.Add(KeyCode.Escape);
 		GameObject saveMe = new GameObject("SaveMe");
-		for (int i = 0; i < 2; i++)
+		for (int i = 0; i < 3; i++)
 		{
+			Input.keysDown.Add(KeyCode.Escape);
 			Frame(control);
 			Console.WriteLine("Escape with SaveMe " + (saveMe != null) + ": paused " + (RamboState.Game_state == RamboState.GAME_PAUSE) + ", timeScale " + Time.timeScale);
 			UnityEngine.Object.Destroy(saveMe);
 		}
-		Input.keysHeld.Clear();
-		// The pause menu's resume, which is not among these scripts.
-		RamboState.Game_state = RamboState.GAME_PLAY;
-		Time.timeScale = 1;
 
 		foreach (string sound in "play_reload play_headshot play_tho playchuotchet play_nhanvatchet play_thongbao play_nhacthang play_baove play_nhacthua play_click playtiengsung".Split(' '))
 			control.gameObject.SendMessage(sound);
@@ -105,5 +100,6 @@ public static class Program
 	{
 		Time.unscaledDeltaTime = seconds;
 		script.gameObject.SendMessage("Update");
+		Input.keysDown.Clear();
 	}
 }

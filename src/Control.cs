@@ -112,8 +112,8 @@ public class Control : MonoBehaviour {	public GameObject map1;
 	// Update is called once per frame
 	void Update () {
 	
-		// GetKey is true on every frame the key is held, not just once.
-		if (Input.GetKey (KeyCode.Escape)) {
+		// GetKeyDown is true only on the frame the key goes down.
+		if (Input.GetKeyDown (KeyCode.Escape)) {
 			if (RamboState.Game_state == RamboState.GAME_PLAY) {
 				// Pausing is blocked while the SaveMe or BuyBullet object exists or check_iab is
 				// set.
@@ -124,11 +124,11 @@ public class Control : MonoBehaviour {	public GameObject map1;
 					// A time scale of zero freezes scaled time, so deltaTime-driven updates stop
 					// while paused.
 					Time.timeScale = 0f;
-				} else{
-					if(RamboState.Game_state == RamboState.GAME_PAUSE){
-						Time.timeScale = 1f;
-						RamboState.Game_state = RamboState.GAME_PLAY;
-					}
+				}
+			} else{
+				if(RamboState.Game_state == RamboState.GAME_PAUSE){
+					Time.timeScale = 1f;
+					RamboState.Game_state = RamboState.GAME_PLAY;
 				}
 			}
 		}

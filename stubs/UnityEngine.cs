@@ -133,9 +133,10 @@ namespace UnityEngine
 	public enum KeyCode { Escape }
 	public static class Input
 	{
-		public static List<KeyCode> keysHeld = new List<KeyCode>();
+		public static List<KeyCode> keysHeld = new List<KeyCode>(), keysDown = new List<KeyCode>();
 		public static Vector3 mousePosition;
 		public static bool GetKey(KeyCode key) { return keysHeld.Contains(key); }
+		public static bool GetKeyDown(KeyCode key) { return keysDown.Contains(key); }
 	}
 	public static class Time
 	{

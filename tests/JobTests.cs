@@ -23,6 +23,7 @@ public class JobTests
 	{
 		Time.unscaledDeltaTime = seconds;
 		script.gameObject.SendMessage("Update");
+		Input.keysDown.Clear();
 	}
 
 	string Played()
@@ -155,10 +156,14 @@ public class JobTests
 		new GameObject(blocker);
 		RamboState.check_iab = blocker == "check_iab";
 		RamboState.Game_state = RamboState.GAME_PLAY;
-		Input.keysHeld.Add(KeyCode.Escape);
+		Input.keysDown.Add(KeyCode.Escape);
 		Frame(control);
 		Assert.Equal(paused ? RamboState.GAME_PAUSE : RamboState.GAME_PLAY, RamboState.Game_state);
 		Assert.Equal(paused ? 0 : 1, Time.timeScale);
+		Input.keysDown.Add(KeyCode.Escape);
+		Frame(control);
+		Assert.Equal(RamboState.GAME_PLAY, RamboState.Game_state);
+		Assert.Equal(1, Time.timeScale);
 	}
 
 	[Fact]
