@@ -96,7 +96,7 @@ public static class Program
 		}
 	}
 
-	static void Frame(Component script, float seconds = 0.02f)
+	public static void Frame(Component script, float seconds = 0.02f)
 	{
 		Time.unscaledDeltaTime = seconds;
 		script.gameObject.SendMessage("Update");

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static Program;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -17,13 +18,6 @@ public class JobTests
 		Console.SetOut(console);
 		Input.keysHeld.Clear();
 		Time.timeScale = 1;
-	}
-
-	static void Frame(Component script, float seconds = 0.02f)
-	{
-		Time.unscaledDeltaTime = seconds;
-		script.gameObject.SendMessage("Update");
-		Input.keysDown.Clear();
 	}
 
 	string Played()
