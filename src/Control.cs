@@ -144,7 +144,7 @@ public class Control : MonoBehaviour {	public GameObject map1;
 		// Using farClipPlane as the depth gives the point under the pointer on the far plane, so
 		// LookAt turns toward where the pointer aims. Camera.main needs a camera tagged
 		// MainCamera.
-		Vector3 mouseOnScreen = (Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, Camera.main.farClipPlane)));
+		Vector3 mouseOnScreen = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, Camera.main.farClipPlane));
 		transform.LookAt(mouseOnScreen);
 	}
 	
