@@ -7,7 +7,7 @@ using static Program;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// A test a job of JOBS.md, then the rules; each starts from a fresh scene.
+// A test a job, then the rules; each starts from a fresh scene.
 public class JobTests
 {
 	StringWriter console = new StringWriter();
